@@ -1,0 +1,11 @@
+namespace LinhTinh
+{
+    public class DuongDanDB
+    {
+        public static string Lay()
+        {
+            string chuoi = @"Data Source=dbserver.example\SQLEXPRESS;Initial Catalog=QLTDH;Integrated Security=True";
+            return chuoi;
+        }
+    }
+}
