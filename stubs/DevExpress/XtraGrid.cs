@@ -86,6 +86,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             luoi.Dock = DockStyle.Fill;
             luoi.AutoGenerateColumns = false;
+            luoi.AllowUserToAddRows = false;
             luoi.DataSource = nguon;
             OptionsBehavior = new ViewOptionsBehavior(luoi);
         }
@@ -134,14 +135,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                         FocusedRowChanged(this, new FocusedRowChangedEventArgs());
                 }
             };
-            // A new row, from AddNewRow or typed by the user in the grid's last row.
+            // Mono's DataGridView shows a committed new row twice until it reloads its rows.
             nguon.ListChanged += delegate (object sender, ListChangedEventArgs e)
             {
-                if (e.ListChangedType == ListChangedType.ItemAdded && IsNewItemRow(e.NewIndex) && InitNewRow != null)
-                {
-                    nguon.Position = e.NewIndex;
-                    InitNewRow(this, new InitNewRowEventArgs());
-                }
+                if (e.ListChangedType == ListChangedType.ItemAdded && !IsNewItemRow(e.NewIndex))
+                    luoi.BeginInvoke(new MethodInvoker(delegate { nguon.ResetBindings(false); }));
             };
             luoi.CellBeginEdit += delegate (object sender, DataGridViewCellCancelEventArgs e)
             {
@@ -167,8 +165,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void DeleteSelectedRows() { nguon.RemoveCurrent(); }
-        // As a user does: into the grid's new row, which adds the row to the DataTable's view.
-        public void AddNewRow() { luoi.CurrentCell = luoi.Rows[luoi.NewRowIndex].Cells[0]; }
+        // The new row is focused, then handed to InitNewRow.
+        public void AddNewRow()
+        {
+            nguon.Position = nguon.IndexOf(nguon.AddNew());
+            if (InitNewRow != null)
+                InitNewRow(this, new InitNewRowEventArgs());
+        }
         public void UpdateCurrentRow() { nguon.EndEdit(); }
 
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)

@@ -57,7 +57,8 @@ namespace LinhTinh.Tests
             l.Bang.CurrentCell = l.Bang.Rows[0].Cells[1];
             Assert.True(l.Bang.BeginEdit(true));
             l.Bang.EndEdit();
-            l.Bang.CurrentCell = l.Bang.Rows[l.Bang.NewRowIndex].Cells[1];
+            l.view.AddNewRow();
+            l.Bang.CurrentCell = l.Bang.Rows[l.view.FocusedRowHandle].Cells[1];
             Assert.False(l.Bang.BeginEdit(true));
 
             Luoi l2 = new Luoi(2);
@@ -65,7 +66,8 @@ namespace LinhTinh.Tests
             Assert.False(luu.Enabled);
             l2.Bang.CurrentCell = l2.Bang.Rows[0].Cells[1];
             Assert.False(l2.Bang.BeginEdit(true));
-            l2.Bang.CurrentCell = l2.Bang.Rows[l2.Bang.NewRowIndex].Cells[1];
+            l2.view.AddNewRow();
+            l2.Bang.CurrentCell = l2.Bang.Rows[l2.view.FocusedRowHandle].Cells[1];
             Assert.True(l2.Bang.BeginEdit(true));
         }
 
