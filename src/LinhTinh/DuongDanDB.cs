@@ -5,6 +5,7 @@ namespace LinhTinh
         public static string Lay()
         {
             string chuoi = @"Data Source=dbserver.example\SQLEXPRESS;Initial Catalog=QLTDH;Integrated Security=True";
+            chuoi = System.Environment.GetEnvironmentVariable("QLTDH_KETNOI") ?? chuoi;
             return chuoi;
         }
     }
