@@ -106,8 +106,12 @@ namespace DevExpress.XtraPrinting
         {
             List<PrintableComponentLink> cacLink = CacLink();
             PrintDocument taiLieu = new PrintDocument();
-            taiLieu.DefaultPageSettings.Margins = Margins;
-            taiLieu.DefaultPageSettings.Landscape = Landscape;
+            PageSettings trangIn = taiLieu.DefaultPageSettings;
+            trangIn.Margins = Margins;
+            trangIn.Landscape = Landscape;
+            // Mono's preview draws the paper as it is given, whatever Landscape says: a landscape page gets it turned.
+            if (Landscape)
+                trangIn.PaperSize = new PaperSize(trangIn.PaperSize.PaperName, trangIn.PaperSize.Height, trangIn.PaperSize.Width);
             int trang = 0;
             taiLieu.BeginPrint += delegate { trang = 0; };
             taiLieu.PrintPage += delegate (object sender, PrintPageEventArgs e)
@@ -124,7 +128,8 @@ namespace DevExpress.XtraPrinting
         private void VeTrang(PrintPageEventArgs e, PrintableComponentLink link)
         {
             Graphics g = e.Graphics;
-            Rectangle le = e.MarginBounds;
+            Rectangle le = new Rectangle(Margins.Left, Margins.Top, e.PageBounds.Width - Margins.Left - Margins.Right,
+                e.PageBounds.Height - Margins.Top - Margins.Bottom);
             StringFormat giua = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
             // Page header: its texts side by side; "[Image n]" stands for the n-th image.
             if (PageHeaderFooter != null && PageHeaderFooter.Header != null)
@@ -145,10 +150,19 @@ namespace DevExpress.XtraPrinting
             Font chu = new Font("Times New Roman", 14, FontStyle.Bold);
             int cao = (int)g.MeasureString(tieuDe, chu, le.Width).Height + 20;
             g.DrawString(tieuDe, chu, Brushes.Black, new Rectangle(le.Left, le.Top, le.Width, cao), giua);
-            Control c = link.Component;
+            VeVua(g, Chup(link.Component), new Rectangle(le.Left, le.Top + cao, le.Width, le.Height - cao));
+        }
+
+        // A control as it shows on screen, its children drawn over it (Mono's DrawToBitmap leaves them out).
+        private static Bitmap Chup(Control c)
+        {
             Bitmap anh = new Bitmap(Math.Max(c.Width, 1), Math.Max(c.Height, 1));
             c.DrawToBitmap(anh, new Rectangle(0, 0, anh.Width, anh.Height));
-            VeVua(g, anh, new Rectangle(le.Left, le.Top + cao, le.Width, le.Height - cao));
+            using (Graphics g = Graphics.FromImage(anh))
+                foreach (Control con in c.Controls)
+                    if (con.Visible)
+                        g.DrawImage(Chup(con), con.Left, con.Top);
+            return anh;
         }
 
         // Draws the image as large as fits in the box, centred at the top.
