@@ -71,13 +71,8 @@ namespace DevExpress.XtraEditors.Controls
 {
     public class CheckedListBoxItem
     {
-        public object Value;
         public string Description;
-        public CheckedListBoxItem(object value, string description)
-        {
-            Value = value;
-            Description = description;
-        }
+        public CheckedListBoxItem(object value, string description) { Description = description; }
         public override string ToString() { return Description; }
     }
 }

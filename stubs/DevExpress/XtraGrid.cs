@@ -138,7 +138,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             // Mono's DataGridView shows a committed new row twice until it reloads its rows.
             nguon.ListChanged += delegate (object sender, ListChangedEventArgs e)
             {
-                if (e.ListChangedType == ListChangedType.ItemAdded && !IsNewItemRow(e.NewIndex))
+                if (e.ListChangedType == ListChangedType.ItemAdded && !IsNewItemRow(e.NewIndex) && luoi.IsHandleCreated)
                     luoi.BeginInvoke(new MethodInvoker(delegate { nguon.ResetBindings(false); }));
             };
             luoi.CellBeginEdit += delegate (object sender, DataGridViewCellCancelEventArgs e)
