@@ -61,29 +61,26 @@ namespace DevExpress.XtraPrinting
         public void BeginInit() { }
     }
 
+    // The texts are drawn centred, the only alignment that In asks for.
     public class PageHeaderArea
     {
         public string[] Content;
         public Font Font;
-        public BrickAlignment LineAlignment;
 
         public PageHeaderArea(string[] content, Font font, BrickAlignment lineAlignment)
         {
             Content = content;
             Font = font;
-            LineAlignment = lineAlignment;
         }
     }
 
     public class PageHeaderFooter
     {
         public PageHeaderArea Header;
-        public PageHeaderArea Footer;
 
         public PageHeaderFooter(PageHeaderArea header, PageHeaderArea footer)
         {
             Header = header;
-            Footer = footer;
         }
     }
 
