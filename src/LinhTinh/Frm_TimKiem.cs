@@ -61,6 +61,8 @@ namespace LinhTinh
         public void Xem()
         {
             DataRow dr = gridView_KetQua.GetFocusedDataRow();
+            if (dr == null)
+                return;
 
             String diaChi = dr[0].ToString();
             String noiDung = dr[1].ToString();

@@ -126,7 +126,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridView()
         {
-            nguon.CurrentChanged += delegate
+            // Also when the list empties: Mono raises only PositionChanged then.
+            EventHandler doiDong = delegate
             {
                 if (GetFocusedDataRow() != dongTruoc)
                 {
@@ -135,6 +136,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                         FocusedRowChanged(this, new FocusedRowChangedEventArgs());
                 }
             };
+            nguon.CurrentChanged += doiDong;
+            nguon.PositionChanged += delegate { if (nguon.Count == 0) doiDong(null, null); };
             // Mono's DataGridView shows a committed new row twice until it reloads its rows.
             nguon.ListChanged += delegate (object sender, ListChangedEventArgs e)
             {

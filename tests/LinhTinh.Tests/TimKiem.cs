@@ -61,7 +61,8 @@ namespace LinhTinh.Tests
             chiTiet = (DataTable)frm.layoutView_ChiTiet.GridControl.DataSource;
             Assert.Equal("Nguyễn Văn An", chiTiet.Rows[0]["HoTen"]);
 
-            Assert.Equal(0, TimTrenForm(frm, "khôngcó").RowCount);
+            frm.Search("khôngcó", frm.tenBang);
+            Assert.Equal(0, ketQua.RowCount);
         }
     }
 }

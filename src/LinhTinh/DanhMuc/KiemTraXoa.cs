@@ -10,7 +10,7 @@ namespace LinhTinh
     {
         public static void Xoa(GridView grdView)
         {
-            if (grdView.RowCount > 0)
+            if (grdView.RowCount > 0 && grdView.GetFocusedDataRow() != null)
             {
                 DataRow row = grdView.GetFocusedDataRow(); ;
                 DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(NgonNgu.DanhMuc.hoiXacNhanXoa + row[0].ToString().ToUpper(),
