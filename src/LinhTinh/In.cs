@@ -32,7 +32,6 @@ namespace LinhTinh
             compositeLink.PrintingSystem = printingSystem1;
             compositeLink.PrintingSystemBase = printingSystem1;
 
-            DevExpress.Utils.ImageCollection imgCollection = new DevExpress.Utils.ImageCollection();
             System.Drawing.Image img1 = global::LinhTinh.Properties.Resources.Logo1;
             System.Drawing.Image img2 = global::LinhTinh.Properties.Resources.Logo2;
             compositeLink.ImageCollection.AddImage(img1);
@@ -68,7 +67,6 @@ namespace LinhTinh
 
 
             printableComponentLink1.Component = grdcontrol;
-            DevExpress.Utils.ImageCollection imgCollection = new DevExpress.Utils.ImageCollection();
             System.Drawing.Image img1 =  global::LinhTinh.Properties.Resources.Logo1;
             System.Drawing.Image img2 =  global::LinhTinh.Properties.Resources.Logo2;
 
@@ -106,7 +104,6 @@ namespace LinhTinh
 
     
             printableComponentLink1.Component = grdcontrol;
-            DevExpress.Utils.ImageCollection imgCollection = new DevExpress.Utils.ImageCollection();
             System.Drawing.Image img1 =  global::LinhTinh.Properties.Resources.Logo1;
             System.Drawing.Image img2 =  global::LinhTinh.Properties.Resources.Logo2;
 
