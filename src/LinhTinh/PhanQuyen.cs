@@ -39,7 +39,7 @@ namespace LinhTinh
         {
             if (!them)
             {
-            };
+            }
         }
 
         private void grdViewShowingEditor(object sender, System.ComponentModel.CancelEventArgs e)

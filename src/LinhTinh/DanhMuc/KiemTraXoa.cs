@@ -12,7 +12,7 @@ namespace LinhTinh
         {
             if (grdView.RowCount > 0 && grdView.GetFocusedDataRow() != null)
             {
-                DataRow row = grdView.GetFocusedDataRow(); ;
+                DataRow row = grdView.GetFocusedDataRow();
                 DialogResult result = DevExpress.XtraEditors.XtraMessageBox.Show(NgonNgu.DanhMuc.hoiXacNhanXoa + row[0].ToString().ToUpper(),
                     NgonNgu.DanhMuc.thongBao, MessageBoxButtons.YesNo);
 
