@@ -98,8 +98,7 @@ namespace DevExpress.XtraBars
 
 namespace DevExpress.XtraBars.Docking
 {
-    // Same value as DockStyle.Left.
-    public enum DockingStyle { Left = 3 }
+    public enum DockingStyle { Left = (int)DockStyle.Left }
 
     public class DockManager : Component, ISupportInitialize
     {
